@@ -58,7 +58,7 @@ namespace WPL_Manager {
         }
 
         public void CreateHashTable(string Folder) {
-            string AppPath = Application.StartupPath+"/resources/createhashtbl.exe ";
+            string AppPath = Application.StartupPath+"/resources/createhashtbl.exe";
             string Folderpath = "\""+Folder+"\" \""+Application.StartupPath+"/resources/hashtbl\"";
             Process.Start(AppPath, Folderpath);
             MessageBox.Show("Restart the SoftWare Please");
