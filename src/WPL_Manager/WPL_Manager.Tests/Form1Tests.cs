@@ -95,6 +95,7 @@ namespace WPL_Manager.Tests
             MainForm.listView1.Items[1].Selected = true;
             Click(MainForm, "removeItemToolStripMenuItem");
             Assert.Equal(4, MainForm.listView1.Items.Count);
+            Assert.Equal("3", Cell(MainForm, 3, 0));
             Click(MainForm, "saveToolStripMenuItem");
 
             MainForm.OpenFile(m_FilePath);

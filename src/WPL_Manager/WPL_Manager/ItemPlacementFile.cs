@@ -175,6 +175,10 @@ namespace WPL_Manager
                 m_InstList.RemoveAt(Index);
                 m_Header.m_NbrOfInst -= 1;
                 MainForm.listView1.Items[Index].Remove();
+                for (int i = Index; i < m_InstList.Count; i++)
+                {
+                    MainForm.listView1.Items[i].Text = i.ToString();
+                }
                 return true;
             }
             else { return false; }
