@@ -141,7 +141,7 @@ namespace WPL_Manager.Tests
             MainForm.listView1.Items[2].Selected = true;
             Assert.Equal(2.125f.ToString("R"), MainForm.Controls["textBox2"].Text);
             MainForm.Controls["textBox4"].Text = "7.5";
-            MainForm.Controls["textBox5"].Text = "word";
+            MainForm.Controls["textBox8"].Text = "word";
             ((Button)MainForm.Controls["button1"]).PerformClick();
             Assert.Equal(String.Format("{0:N}", 7.5f), Cell(MainForm, 2, 4));
 
@@ -154,7 +154,7 @@ namespace WPL_Manager.Tests
             // the unknown model, its name box left as it was, keeps its hash
             Inst_t[] pInsts = new ItemPlacementFile(m_FilePath).m_InstList.ToArray();
             Assert.Equal(new[] { -222, 5 }, new[] { pInsts[0].m_ModelNameHash, pInsts[2].m_ModelNameHash });
-            Assert.Equal(new[] { 7.5f, 0f }, new[] { pInsts[2].m_PositionZ, pInsts[2].m_RotationX });
+            Assert.Equal(new[] { 7.5f, 1f }, new[] { pInsts[2].m_PositionZ, pInsts[2].m_RotationW });
         }
     }
 }
