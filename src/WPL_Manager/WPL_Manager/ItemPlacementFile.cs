@@ -67,29 +67,29 @@ namespace WPL_Manager
             FileStream pFilePlacementFileStream = File.Open(m_FilePath, FileMode.Open);
             if (pFilePlacementFileStream != null)
             {
-                BinaryWriter pBinaryReader = new BinaryWriter(pFilePlacementFileStream);
-                if (pBinaryReader != null)
+                BinaryWriter pBinaryWriter = new BinaryWriter(pFilePlacementFileStream);
+                if (pBinaryWriter != null)
                 {
-                    pBinaryReader.Write(m_Header.m_Unknown01);
-                    pBinaryReader.Write(m_Header.m_NbrOfInst);
+                    pBinaryWriter.Write(m_Header.m_Unknown01);
+                    pBinaryWriter.Write(m_Header.m_NbrOfInst);
                     pFilePlacementFileStream.Seek(68, SeekOrigin.Begin);
 
                     for (int i = 0; i < m_InstList.Count; i++)
                     {
-                        pBinaryReader.Write(m_InstList[i].m_PositionX);
-                        pBinaryReader.Write(m_InstList[i].m_PositionY);
-                        pBinaryReader.Write(m_InstList[i].m_PositionZ);
-                        pBinaryReader.Write(m_InstList[i].m_RotationX);
-                        pBinaryReader.Write(m_InstList[i].m_RotationY);
-                        pBinaryReader.Write(m_InstList[i].m_RotationZ);
-                        pBinaryReader.Write(m_InstList[i].m_RotationW);
-                        pBinaryReader.Write(m_InstList[i].m_ModelNameHash);
-                        pBinaryReader.Write(m_InstList[i].m_Unknown01);
-                        pBinaryReader.Write(m_InstList[i].m_AttachedLOD);
-                        pBinaryReader.Write(m_InstList[i].m_Unknown03);
-                        pBinaryReader.Write(m_InstList[i].m_Unknown04);
+                        pBinaryWriter.Write(m_InstList[i].m_PositionX);
+                        pBinaryWriter.Write(m_InstList[i].m_PositionY);
+                        pBinaryWriter.Write(m_InstList[i].m_PositionZ);
+                        pBinaryWriter.Write(m_InstList[i].m_RotationX);
+                        pBinaryWriter.Write(m_InstList[i].m_RotationY);
+                        pBinaryWriter.Write(m_InstList[i].m_RotationZ);
+                        pBinaryWriter.Write(m_InstList[i].m_RotationW);
+                        pBinaryWriter.Write(m_InstList[i].m_ModelNameHash);
+                        pBinaryWriter.Write(m_InstList[i].m_Unknown01);
+                        pBinaryWriter.Write(m_InstList[i].m_AttachedLOD);
+                        pBinaryWriter.Write(m_InstList[i].m_Unknown03);
+                        pBinaryWriter.Write(m_InstList[i].m_Unknown04);
                     }
-                    pBinaryReader.Close();
+                    pBinaryWriter.Close();
                 }
                 else { return false; }
             }
