@@ -21,17 +21,17 @@ namespace WPL_Manager
         public bool Open(string FilePath)
         {
             m_FilePath = FilePath;
-            FileStream pFilePlacementFileStream = File.Open(m_FilePath, FileMode.Open);
-            if (pFilePlacementFileStream != null)
+            FileStream pItemPlacementFileStream = File.Open(m_FilePath, FileMode.Open);
+            if (pItemPlacementFileStream != null)
             {
-                BinaryReader pBinaryReader = new BinaryReader(pFilePlacementFileStream);
+                BinaryReader pBinaryReader = new BinaryReader(pItemPlacementFileStream);
                 if (pBinaryReader != null)
                 {
                     m_Header = new Header_t();
                     m_Header.m_Unknown01 = pBinaryReader.ReadInt32();
                     m_Header.m_NbrOfInst = pBinaryReader.ReadInt32();
 
-                    pFilePlacementFileStream.Seek(64, SeekOrigin.Begin);
+                    pItemPlacementFileStream.Seek(64, SeekOrigin.Begin);
                     m_UnknownGlobalValue = pBinaryReader.ReadInt32();
 
                     m_InstList = new List<Inst_t>();
@@ -64,15 +64,15 @@ namespace WPL_Manager
 
         public bool Save()
         {
-            FileStream pFilePlacementFileStream = File.Open(m_FilePath, FileMode.Open);
-            if (pFilePlacementFileStream != null)
+            FileStream pItemPlacementFileStream = File.Open(m_FilePath, FileMode.Open);
+            if (pItemPlacementFileStream != null)
             {
-                BinaryWriter pBinaryWriter = new BinaryWriter(pFilePlacementFileStream);
+                BinaryWriter pBinaryWriter = new BinaryWriter(pItemPlacementFileStream);
                 if (pBinaryWriter != null)
                 {
                     pBinaryWriter.Write(m_Header.m_Unknown01);
                     pBinaryWriter.Write(m_Header.m_NbrOfInst);
-                    pFilePlacementFileStream.Seek(68, SeekOrigin.Begin);
+                    pItemPlacementFileStream.Seek(68, SeekOrigin.Begin);
 
                     for (int i = 0; i < m_InstList.Count; i++)
                     {
