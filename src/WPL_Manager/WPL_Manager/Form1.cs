@@ -99,9 +99,9 @@ namespace WPL_Manager
         {
             if (listView1.SelectedIndices.Count > 0)
             {
-                ListViewItem SubItem = listView1.SelectedItems[0];
-                Inst_t pInst = m_ItemPlacementFile.m_InstList[SubItem.Index];
-                if (textBox1.Text != SubItem.SubItems[1].Text)
+                ListViewItem pListViewItem = listView1.SelectedItems[0];
+                Inst_t pInst = m_ItemPlacementFile.m_InstList[pListViewItem.Index];
+                if (textBox1.Text != pListViewItem.SubItems[1].Text)
                 {
                     pInst.m_ModelNameHash = pHashTableManager.GetHashFromName(textBox1.Text);
                 }
@@ -117,18 +117,18 @@ namespace WPL_Manager
                 ParseValue(textBox11, ref pInst.m_Unknown03);
                 ParseValue(textBox12, ref pInst.m_Unknown04);
 
-                SubItem.SubItems[1].Text = pHashTableManager.GetNameFromHash(pInst.m_ModelNameHash);
-                SubItem.SubItems[2].Text = String.Format("{0:N}", pInst.m_PositionX);
-                SubItem.SubItems[3].Text = String.Format("{0:N}", pInst.m_PositionY);
-                SubItem.SubItems[4].Text = String.Format("{0:N}", pInst.m_PositionZ);
-                SubItem.SubItems[5].Text = String.Format("{0:N}", pInst.m_RotationX);
-                SubItem.SubItems[6].Text = String.Format("{0:N}", pInst.m_RotationY);
-                SubItem.SubItems[7].Text = String.Format("{0:N}", pInst.m_RotationZ);
-                SubItem.SubItems[8].Text = String.Format("{0:N}", pInst.m_RotationW);
-                SubItem.SubItems[9].Text = pInst.m_Unknown01.ToString();
-                SubItem.SubItems[10].Text = pInst.m_AttachedLOD.ToString();
-                SubItem.SubItems[11].Text = pInst.m_Unknown03.ToString();
-                SubItem.SubItems[12].Text = pInst.m_Unknown04.ToString();
+                pListViewItem.SubItems[1].Text = pHashTableManager.GetNameFromHash(pInst.m_ModelNameHash);
+                pListViewItem.SubItems[2].Text = String.Format("{0:N}", pInst.m_PositionX);
+                pListViewItem.SubItems[3].Text = String.Format("{0:N}", pInst.m_PositionY);
+                pListViewItem.SubItems[4].Text = String.Format("{0:N}", pInst.m_PositionZ);
+                pListViewItem.SubItems[5].Text = String.Format("{0:N}", pInst.m_RotationX);
+                pListViewItem.SubItems[6].Text = String.Format("{0:N}", pInst.m_RotationY);
+                pListViewItem.SubItems[7].Text = String.Format("{0:N}", pInst.m_RotationZ);
+                pListViewItem.SubItems[8].Text = String.Format("{0:N}", pInst.m_RotationW);
+                pListViewItem.SubItems[9].Text = pInst.m_Unknown01.ToString();
+                pListViewItem.SubItems[10].Text = pInst.m_AttachedLOD.ToString();
+                pListViewItem.SubItems[11].Text = pInst.m_Unknown03.ToString();
+                pListViewItem.SubItems[12].Text = pInst.m_Unknown04.ToString();
             }
         }
 

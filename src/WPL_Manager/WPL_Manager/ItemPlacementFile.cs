@@ -106,22 +106,22 @@ namespace WPL_Manager
 
             int LastItemIndex = m_InstList.Count - 1;
 
-            ListViewItem SubItem = MainForm.listView1.Items.Add(LastItemIndex.ToString());
-            SubItem.SubItems.Add(MainForm.pHashTableManager.GetNameFromHash(m_InstList[LastItemIndex].m_ModelNameHash));
-            SubItem.SubItems.Add(String.Format("{0:N}", m_InstList[LastItemIndex].m_PositionX));
-            SubItem.SubItems.Add(String.Format("{0:N}", m_InstList[LastItemIndex].m_PositionY));
-            SubItem.SubItems.Add(String.Format("{0:N}", m_InstList[LastItemIndex].m_PositionZ));
-            SubItem.SubItems.Add(String.Format("{0:N}", m_InstList[LastItemIndex].m_RotationX));
-            SubItem.SubItems.Add(String.Format("{0:N}", m_InstList[LastItemIndex].m_RotationY));
-            SubItem.SubItems.Add(String.Format("{0:N}", m_InstList[LastItemIndex].m_RotationZ));
-            SubItem.SubItems.Add(String.Format("{0:N}", m_InstList[LastItemIndex].m_RotationW));
-            SubItem.SubItems.Add(m_InstList[LastItemIndex].m_Unknown01.ToString());
-            SubItem.SubItems.Add(m_InstList[LastItemIndex].m_AttachedLOD.ToString());
-            SubItem.SubItems.Add(m_InstList[LastItemIndex].m_Unknown03.ToString());
-            SubItem.SubItems.Add(m_InstList[LastItemIndex].m_Unknown04.ToString());
+            ListViewItem pListViewItem = MainForm.listView1.Items.Add(LastItemIndex.ToString());
+            pListViewItem.SubItems.Add(MainForm.pHashTableManager.GetNameFromHash(m_InstList[LastItemIndex].m_ModelNameHash));
+            pListViewItem.SubItems.Add(String.Format("{0:N}", m_InstList[LastItemIndex].m_PositionX));
+            pListViewItem.SubItems.Add(String.Format("{0:N}", m_InstList[LastItemIndex].m_PositionY));
+            pListViewItem.SubItems.Add(String.Format("{0:N}", m_InstList[LastItemIndex].m_PositionZ));
+            pListViewItem.SubItems.Add(String.Format("{0:N}", m_InstList[LastItemIndex].m_RotationX));
+            pListViewItem.SubItems.Add(String.Format("{0:N}", m_InstList[LastItemIndex].m_RotationY));
+            pListViewItem.SubItems.Add(String.Format("{0:N}", m_InstList[LastItemIndex].m_RotationZ));
+            pListViewItem.SubItems.Add(String.Format("{0:N}", m_InstList[LastItemIndex].m_RotationW));
+            pListViewItem.SubItems.Add(m_InstList[LastItemIndex].m_Unknown01.ToString());
+            pListViewItem.SubItems.Add(m_InstList[LastItemIndex].m_AttachedLOD.ToString());
+            pListViewItem.SubItems.Add(m_InstList[LastItemIndex].m_Unknown03.ToString());
+            pListViewItem.SubItems.Add(m_InstList[LastItemIndex].m_Unknown04.ToString());
 
-            SubItem.Selected = true;
-            SubItem.EnsureVisible();
+            pListViewItem.Selected = true;
+            pListViewItem.EnsureVisible();
 
             return (LastItemIndex);
         }
@@ -148,22 +148,22 @@ namespace WPL_Manager
             int LastItemIndex = m_InstList.Count - 1;
             Inst_t pLast = m_InstList[LastItemIndex];
 
-            ListViewItem SubItem = MainForm.listView1.Items.Add(LastItemIndex.ToString());
-            SubItem.SubItems.Add(MainForm.pHashTableManager.GetNameFromHash(pLast.m_ModelNameHash));
-            SubItem.SubItems.Add(String.Format("{0:N}", pLast.m_PositionX));
-            SubItem.SubItems.Add(String.Format("{0:N}", pLast.m_PositionY));
-            SubItem.SubItems.Add(String.Format("{0:N}", pLast.m_PositionZ));
-            SubItem.SubItems.Add(String.Format("{0:N}", pLast.m_RotationX));
-            SubItem.SubItems.Add(String.Format("{0:N}", pLast.m_RotationY));
-            SubItem.SubItems.Add(String.Format("{0:N}", pLast.m_RotationZ));
-            SubItem.SubItems.Add(String.Format("{0:N}", pLast.m_RotationW));
-            SubItem.SubItems.Add(pLast.m_Unknown01.ToString());
-            SubItem.SubItems.Add(pLast.m_AttachedLOD.ToString());
-            SubItem.SubItems.Add(pLast.m_Unknown03.ToString());
-            SubItem.SubItems.Add(pLast.m_Unknown04.ToString());
+            ListViewItem pListViewItem = MainForm.listView1.Items.Add(LastItemIndex.ToString());
+            pListViewItem.SubItems.Add(MainForm.pHashTableManager.GetNameFromHash(pLast.m_ModelNameHash));
+            pListViewItem.SubItems.Add(String.Format("{0:N}", pLast.m_PositionX));
+            pListViewItem.SubItems.Add(String.Format("{0:N}", pLast.m_PositionY));
+            pListViewItem.SubItems.Add(String.Format("{0:N}", pLast.m_PositionZ));
+            pListViewItem.SubItems.Add(String.Format("{0:N}", pLast.m_RotationX));
+            pListViewItem.SubItems.Add(String.Format("{0:N}", pLast.m_RotationY));
+            pListViewItem.SubItems.Add(String.Format("{0:N}", pLast.m_RotationZ));
+            pListViewItem.SubItems.Add(String.Format("{0:N}", pLast.m_RotationW));
+            pListViewItem.SubItems.Add(pLast.m_Unknown01.ToString());
+            pListViewItem.SubItems.Add(pLast.m_AttachedLOD.ToString());
+            pListViewItem.SubItems.Add(pLast.m_Unknown03.ToString());
+            pListViewItem.SubItems.Add(pLast.m_Unknown04.ToString());
 
-            SubItem.Selected = true;
-            SubItem.EnsureVisible();
+            pListViewItem.Selected = true;
+            pListViewItem.EnsureVisible();
 
             return (LastItemIndex);
         }
@@ -191,21 +191,21 @@ namespace WPL_Manager
             for (int i = 0; i < m_InstList.Count; i++)
             {
                 // Display on ListView
-                ListViewItem SubItem = MainForm.listView1.Items.Add(i.ToString());
-                SubItem.SubItems.Add(MainForm.pHashTableManager.GetNameFromHash(m_InstList[i].m_ModelNameHash));
-                SubItem.SubItems.Add(String.Format("{0:N}", m_InstList[i].m_PositionX));
-                SubItem.SubItems.Add(String.Format("{0:N}", m_InstList[i].m_PositionY));
-                SubItem.SubItems.Add(String.Format("{0:N}", m_InstList[i].m_PositionZ));
-                SubItem.SubItems.Add(String.Format("{0:N}", m_InstList[i].m_RotationX));
-                SubItem.SubItems.Add(String.Format("{0:N}", m_InstList[i].m_RotationY));
-                SubItem.SubItems.Add(String.Format("{0:N}", m_InstList[i].m_RotationZ));
-                SubItem.SubItems.Add(String.Format("{0:N}", m_InstList[i].m_RotationW));
-                SubItem.SubItems.Add(m_InstList[i].m_Unknown01.ToString());
-                SubItem.SubItems.Add(m_InstList[i].m_AttachedLOD.ToString());
-                SubItem.SubItems.Add(m_InstList[i].m_Unknown03.ToString());
-                SubItem.SubItems.Add(m_InstList[i].m_Unknown04.ToString());
+                ListViewItem pListViewItem = MainForm.listView1.Items.Add(i.ToString());
+                pListViewItem.SubItems.Add(MainForm.pHashTableManager.GetNameFromHash(m_InstList[i].m_ModelNameHash));
+                pListViewItem.SubItems.Add(String.Format("{0:N}", m_InstList[i].m_PositionX));
+                pListViewItem.SubItems.Add(String.Format("{0:N}", m_InstList[i].m_PositionY));
+                pListViewItem.SubItems.Add(String.Format("{0:N}", m_InstList[i].m_PositionZ));
+                pListViewItem.SubItems.Add(String.Format("{0:N}", m_InstList[i].m_RotationX));
+                pListViewItem.SubItems.Add(String.Format("{0:N}", m_InstList[i].m_RotationY));
+                pListViewItem.SubItems.Add(String.Format("{0:N}", m_InstList[i].m_RotationZ));
+                pListViewItem.SubItems.Add(String.Format("{0:N}", m_InstList[i].m_RotationW));
+                pListViewItem.SubItems.Add(m_InstList[i].m_Unknown01.ToString());
+                pListViewItem.SubItems.Add(m_InstList[i].m_AttachedLOD.ToString());
+                pListViewItem.SubItems.Add(m_InstList[i].m_Unknown03.ToString());
+                pListViewItem.SubItems.Add(m_InstList[i].m_Unknown04.ToString());
 
-                if (!IsQuestionAsked && SubItem.Text == "Unknown")
+                if (!IsQuestionAsked && pListViewItem.Text == "Unknown")
                 {
                     IsQuestionAsked = true;
                 }
