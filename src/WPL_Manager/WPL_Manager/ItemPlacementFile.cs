@@ -146,21 +146,20 @@ namespace WPL_Manager
             m_Header.m_NbrOfInst += 1;
 
             int LastItemIndex = m_InstList.Count - 1;
-            Inst_t pLast = m_InstList[LastItemIndex];
 
             ListViewItem pListViewItem = MainForm.listView1.Items.Add(LastItemIndex.ToString());
-            pListViewItem.SubItems.Add(MainForm.pHashTableManager.GetNameFromHash(pLast.m_ModelNameHash));
-            pListViewItem.SubItems.Add(String.Format("{0:N}", pLast.m_PositionX));
-            pListViewItem.SubItems.Add(String.Format("{0:N}", pLast.m_PositionY));
-            pListViewItem.SubItems.Add(String.Format("{0:N}", pLast.m_PositionZ));
-            pListViewItem.SubItems.Add(String.Format("{0:N}", pLast.m_RotationX));
-            pListViewItem.SubItems.Add(String.Format("{0:N}", pLast.m_RotationY));
-            pListViewItem.SubItems.Add(String.Format("{0:N}", pLast.m_RotationZ));
-            pListViewItem.SubItems.Add(String.Format("{0:N}", pLast.m_RotationW));
-            pListViewItem.SubItems.Add(pLast.m_Unknown01.ToString());
-            pListViewItem.SubItems.Add(pLast.m_AttachedLOD.ToString());
-            pListViewItem.SubItems.Add(pLast.m_Unknown03.ToString());
-            pListViewItem.SubItems.Add(pLast.m_Unknown04.ToString());
+            pListViewItem.SubItems.Add(MainForm.pHashTableManager.GetNameFromHash(pInst.m_ModelNameHash));
+            pListViewItem.SubItems.Add(String.Format("{0:N}", pInst.m_PositionX));
+            pListViewItem.SubItems.Add(String.Format("{0:N}", pInst.m_PositionY));
+            pListViewItem.SubItems.Add(String.Format("{0:N}", pInst.m_PositionZ));
+            pListViewItem.SubItems.Add(String.Format("{0:N}", pInst.m_RotationX));
+            pListViewItem.SubItems.Add(String.Format("{0:N}", pInst.m_RotationY));
+            pListViewItem.SubItems.Add(String.Format("{0:N}", pInst.m_RotationZ));
+            pListViewItem.SubItems.Add(String.Format("{0:N}", pInst.m_RotationW));
+            pListViewItem.SubItems.Add(pInst.m_Unknown01.ToString());
+            pListViewItem.SubItems.Add(pInst.m_AttachedLOD.ToString());
+            pListViewItem.SubItems.Add(pInst.m_Unknown03.ToString());
+            pListViewItem.SubItems.Add(pInst.m_Unknown04.ToString());
 
             pListViewItem.Selected = true;
             pListViewItem.EnsureVisible();
