@@ -31,13 +31,13 @@ namespace WPL_Manager
         {
             this.Hide();
             m_ListView.Focus();
-            int m_index;
-            if (int.TryParse(textBox1.Text, out m_index))
+            int Index;
+            if (int.TryParse(textBox1.Text, out Index))
             {
-                if (m_index >= 0 && m_index < m_ListView.Items.Count)
+                if (Index >= 0 && Index < m_ListView.Items.Count)
                 {
-                    m_ListView.Items[m_index].EnsureVisible();
-                    m_ListView.Items[m_index].Selected = true;
+                    m_ListView.Items[Index].EnsureVisible();
+                    m_ListView.Items[Index].Selected = true;
                 }
             }
             Close();
