@@ -40,8 +40,8 @@ namespace WPL_Manager {
             return "Unknown";
         }
                 
-    	void ReadHashTable(string pHashTable) {
-            FileStream _FileStream = File.Open(pHashTable, FileMode.Open);
+    	void ReadHashTable(string FilePath) {
+            FileStream _FileStream = File.Open(FilePath, FileMode.Open);
             if (_FileStream != null) {
                 StreamReader _StreamReader = new StreamReader(_FileStream);
                 if (_StreamReader != null) {
