@@ -59,8 +59,8 @@ namespace WPL_Manager {
 
         public void CreateHashTable(string Folder) {
             string AppPath = Application.StartupPath+"/resources/createhashtbl.exe";
-            string Folderpath = "\""+Folder+"\" \""+Application.StartupPath+"/resources/hashtbl\"";
-            Process.Start(AppPath, Folderpath);
+            string Arguments = "\""+Folder+"\" \""+Application.StartupPath+"/resources/hashtbl\"";
+            Process.Start(AppPath, Arguments);
             MessageBox.Show("Restart the SoftWare Please");
         }
     }
